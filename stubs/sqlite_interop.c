@@ -10,9 +10,8 @@
 #include <string.h>
 
 #define TEXT_OUT(expr) { const char *s = (expr); *len = s ? (int)strlen(s) : 0; return s; }
-#define TEXT16_OUT(expr, bytes) { const void *s = (expr); *len = s ? (bytes) : 0; return s; }
-
 static int utf16_bytes(const void *s) { const uint16_t *p = s; int n = 0; while (p[n]) n++; return 2 * n; }
+#define TEXT16_OUT(expr) { const void *s = (expr); *len = s ? utf16_bytes(s) : 0; return s; }
 
 const char *sqlite3_bind_parameter_name_interop(sqlite3_stmt *stmt, int i, int *len) TEXT_OUT(sqlite3_bind_parameter_name(stmt, i))
 const char *sqlite3_column_database_name_interop(sqlite3_stmt *stmt, int i, int *len) TEXT_OUT(sqlite3_column_database_name(stmt, i))
@@ -21,11 +20,11 @@ const char *sqlite3_column_name_interop(sqlite3_stmt *stmt, int i, int *len) TEX
 const char *sqlite3_column_origin_name_interop(sqlite3_stmt *stmt, int i, int *len) TEXT_OUT(sqlite3_column_origin_name(stmt, i))
 const char *sqlite3_column_table_name_interop(sqlite3_stmt *stmt, int i, int *len) TEXT_OUT(sqlite3_column_table_name(stmt, i))
 const char *sqlite3_errmsg_interop(sqlite3 *db, int *len) TEXT_OUT(sqlite3_errmsg(db))
-const void *sqlite3_column_database_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_database_name16(stmt, i), utf16_bytes(s))
-const void *sqlite3_column_decltype16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_decltype16(stmt, i), utf16_bytes(s))
-const void *sqlite3_column_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_name16(stmt, i), utf16_bytes(s))
-const void *sqlite3_column_origin_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_origin_name16(stmt, i), utf16_bytes(s))
-const void *sqlite3_column_table_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_table_name16(stmt, i), utf16_bytes(s))
+const void *sqlite3_column_database_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_database_name16(stmt, i))
+const void *sqlite3_column_decltype16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_decltype16(stmt, i))
+const void *sqlite3_column_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_name16(stmt, i))
+const void *sqlite3_column_origin_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_origin_name16(stmt, i))
+const void *sqlite3_column_table_name16_interop(sqlite3_stmt *stmt, int i, int *len) TEXT16_OUT(sqlite3_column_table_name16(stmt, i))
 
 /* Column and value text: the length comes from SQLite, so embedded NULs survive. */
 const unsigned char *sqlite3_column_text_interop(sqlite3_stmt *stmt, int i, int *len)
@@ -97,17 +96,11 @@ static void last_rows_affected(sqlite3_context *ctx, int argc, sqlite3_value **a
     sqlite3_result_int(ctx, sqlite3_changes(sqlite3_context_db_handle(ctx)));
 }
 
-static int opened(int rc, sqlite3 *db)
-{
-    if (rc == SQLITE_OK)
-        rc = sqlite3_create_function(db, "last_rows_affected", 0, SQLITE_UTF8, 0, last_rows_affected, 0, 0);
-    return rc;
-}
-
 int sqlite3_open_interop(const char *filename, const char *vfs, int flags, int extFuncs, sqlite3 **db)
 {
+    int rc = sqlite3_open_v2(filename, db, flags, vfs);
     (void)extFuncs;
-    return opened(sqlite3_open_v2(filename, db, flags, vfs), *db);
+    return rc == SQLITE_OK ? sqlite3_create_function(*db, "last_rows_affected", 0, SQLITE_UTF8, 0, last_rows_affected, 0, 0) : rc;
 }
 
 /* The file name arrives as UTF-8 here too; the 16 only sets the database's text encoding. */
