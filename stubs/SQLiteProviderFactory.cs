@@ -25,7 +25,7 @@ namespace BeldeLio.Stubs
 
         public object GetService(Type serviceType)
         {
-            return ((IServiceProvider)Served.Instance).GetService(serviceType);
+            return Served.Instance.GetService(serviceType);
         }
     }
 }
